@@ -1,0 +1,6 @@
+using Volo.Abp.Modularity;
+namespace IxvoLio.Abp.EmailFetching;
+
+public class AbpEmailFetchingModule : AbpModule
+{
+}

@@ -1,0 +1,6 @@
+namespace IxvoLio.Abp.EmailFetching;
+
+public class EmailAttachment
+{
+    public string FileName { get; set; }
+}

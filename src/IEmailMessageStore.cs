@@ -1,0 +1,7 @@
+using System.Threading.Tasks;
+namespace IxvoLio.Abp.EmailFetching;
+
+public interface IEmailMessageStore
+{
+    Task SaveAsync(EmailMessage message);
+}
